@@ -1,0 +1,17 @@
+namespace LogsConverter
+{
+    internal static class ApplicationConfiguration
+    {
+        /// <summary>
+        ///  Initializes the application configuration for Windows Forms.
+        /// </summary>
+        public static void Initialize()
+        {
+            // Must run before any window is created; SetCompatibleTextRenderingDefault throws
+            // afterwards.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.SetHighDpiMode(HighDpiMode.SystemAware);
+        }
+    }
+}
