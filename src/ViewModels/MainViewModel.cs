@@ -43,6 +43,11 @@ namespace LogsConverter.ViewModels
         /// </summary>
         public bool CanConvert => Files.Any() && SelectedFormats.Any();
 
+        /// <summary>
+        /// Raised beside PropertyChanged for CanConvert: Mono's binding follows only this event.
+        /// </summary>
+        public event EventHandler? CanConvertChanged;
+
         public MainViewModel()
         {
             // Null when no value has been stored yet, so an empty collection is created before
@@ -61,6 +66,7 @@ namespace LogsConverter.ViewModels
             // these handlers. They are attached only to the collections created here.
             Files.CollectionChanged += (s, e) => OnPropertyChanged(nameof(CanConvert));
             SelectedFormats.CollectionChanged += (s, e) => OnPropertyChanged(nameof(CanConvert));
+            PropertyChanged += (s, e) => { if (e.PropertyName == nameof(CanConvert)) CanConvertChanged?.Invoke(this, EventArgs.Empty); };
         }
     }
 }

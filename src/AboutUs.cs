@@ -1,0 +1,10 @@
+namespace LogsConverter
+{
+    public partial class AboutUs : Form
+    {
+        public AboutUs()
+        {
+            InitializeComponent();
+        }
+    }
+}
