@@ -66,11 +66,18 @@ namespace Modbus.Device
             _adapter.WriteLine(":" + string.Concat(request.Concat(new[] { Lrc(request) }).Select(x => x.ToString("X2"))));
 
             string line;
-            do
+            try
             {
-                line = _adapter.ReadLine(ReplyTimeout);
+                do
+                {
+                    line = _adapter.ReadLine(ReplyTimeout);
+                }
+                while (!line.StartsWith(":"));
             }
-            while (!line.StartsWith(":"));
+            catch (TimeoutException ex)
+            {
+                throw new TimeoutException($"No reply from slave {request[0]} within {ReplyTimeout} ms.", ex);
+            }
 
             if (line.Length % 2 == 0)
             {
