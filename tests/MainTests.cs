@@ -78,9 +78,10 @@ namespace LogsConverter.Tests
             var files = new[] { Path.Combine(folder, "a.nse"), Path.Combine(folder, "b.nse") };
             Array.ForEach(files, x => File.WriteAllBytes(x, []));
             var main = OpenMain();
+            Ui.Get<OpenFileDialog>(main, "openFileDialog").InitialDirectory = folder;
             void Choose(params string[] chosen) => Ui.WithNextWindow(() => Ui.Find<Button>(main, "SelectFiles").PerformClick(), dialog =>
             {
-                dialog.Controls.OfType<ComboBox>().Single(x => x.DropDownStyle != ComboBoxStyle.DropDownList).Text = string.Join(" ", chosen.Select(x => $"\"{x}\""));
+                dialog.Controls.OfType<ComboBox>().Single(x => x.DropDownStyle != ComboBoxStyle.DropDownList).Text = string.Join(" ", chosen.Select(x => $"\"{Path.GetFileName(x)}\""));
                 ((Button)dialog.AcceptButton).PerformClick();
             });
 
