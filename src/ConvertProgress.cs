@@ -45,6 +45,7 @@ namespace LogsConverter
                     ErrorsList.Items.Add($"{Path.GetFileName(file)}: {ex.Message}");
                 }
 
+                // A failed file's outputs count as done too, so the bar ends full.
                 ProgressBar.Value = (i + 1) * formats.Count;
             }
 
