@@ -1,5 +1,3 @@
-using System.Globalization;
-
 namespace LogsConverter.Helpers
 {
     /// <summary>
@@ -99,8 +97,7 @@ namespace LogsConverter.Helpers
         private static IEnumerable<string> ToAsc(IReadOnlyList<CanFrame> frames)
         {
             var start = frames.Select(x => x.Time).DefaultIfEmpty(LoggerEpoch).First();
-            var invariant = CultureInfo.InvariantCulture;
-            yield return $"date {start.ToString("ddd MMM dd hh:mm:ss.fff", invariant)} {(start.Hour < 12 ? "am" : "pm")} {start.Year}";
+            yield return FormattableString.Invariant($"date {start:ddd MMM dd hh:mm:ss.fff} {(start.Hour < 12 ? "am" : "pm")} {start.Year}");
             yield return "base hex  timestamps absolute";
             foreach (var frame in frames)
             {
