@@ -53,11 +53,11 @@ namespace LogsConverter
             LoggerG473Firmware.DataBindings.Add(new Binding("Text", _deviceSettingsViewModel.CurrentSettings, nameof(DeviceSettings.LoggerG473Firmware), true));
             USB.DataBindings.Add(new Binding("Text", _deviceSettingsViewModel.CurrentSettings, nameof(DeviceSettings.USBFirmware), true));
             
-            var batteryBinding = new Binding("Text", _deviceSettingsViewModel.CurrentSettings, nameof(DeviceSettings.BatteryVoltage), true);
+            var batteryBinding = new Binding("Text", _deviceSettingsViewModel.CurrentSettings, nameof(DeviceSettings.BatteryVoltage), true, DataSourceUpdateMode.Never);
             batteryBinding.Format += (s, ce) => ce.Value = $"{ce.Value} mV";
             BatteryVoltage.DataBindings.Add(batteryBinding);
             
-            var dateBinding = new Binding("Text", _deviceSettingsViewModel.CurrentSettings, nameof(DeviceSettings.DateTime), true);
+            var dateBinding = new Binding("Text", _deviceSettingsViewModel.CurrentSettings, nameof(DeviceSettings.DateTime), true, DataSourceUpdateMode.Never);
             dateBinding.Format += (s, ce) => ce.Value = $"{ce.Value:dd/MM/yyyy HH:mm:ss}";
             DateTimeTextBox.DataBindings.Add(dateBinding);
         }

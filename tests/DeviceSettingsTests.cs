@@ -90,6 +90,30 @@ namespace LogsConverter.Tests
         });
 
         [Fact]
+        public void WindowOpenedFromTheMenuClosesAfterARead() => Ui.Run(() =>
+        {
+            using var logger = new Logger(Logger.StandInPort);
+            var main = new Main();
+            main.Show();
+            var stillOpen = true;
+
+            Ui.WithNextWindow(() => Ui.Get<ToolStripMenuItem>(main, "SettingsToolStripMenuItem").PerformClick(), window =>
+            {
+                Ui.Find<ComboBox>(window, "SerialPortsList").SelectedItem = Logger.StandInPort;
+                Read(window);
+                window.Close();
+                stillOpen = window.Visible;
+                if (stillOpen)
+                {
+                    // Ends the modal loop, so that a refused close fails the test instead of hanging it.
+                    window.Dispose();
+                }
+            });
+
+            Assert.False(stillOpen);
+        });
+
+        [Fact]
         public void ReadWithNoLoggerShowsTheErrorAndReadWorksAgain() => Ui.Run(() =>
         {
             using var silent = new Logger(Logger.SilentPort, answers: false);
