@@ -78,8 +78,7 @@ namespace LogsConverter.Tests
         [Fact]
         public void ConvertWritesEveryFileInEveryFormatAndReportsTheInvalidOne() => Ui.Run(() =>
         {
-            var main = new Main();
-            main.Show();
+            var main = MainTests.OpenMain();
             MainTests.Drop(main, Nse("good.nse", TwoFrames), Nse("bad.nse", new byte[7]));
             foreach (var format in LogFormats.All)
             {

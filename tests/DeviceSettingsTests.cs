@@ -93,8 +93,7 @@ namespace LogsConverter.Tests
         public void WindowOpenedFromTheMenuClosesAfterARead() => Ui.Run(() =>
         {
             using var logger = new Logger(Logger.StandInPort);
-            var main = new Main();
-            main.Show();
+            var main = MainTests.OpenMain();
             var stillOpen = true;
 
             Ui.WithNextWindow(() => Ui.Get<ToolStripMenuItem>(main, "SettingsToolStripMenuItem").PerformClick(), window =>

@@ -6,7 +6,7 @@ namespace LogsConverter.Tests
 {
     public class MainTests
     {
-        private static Main OpenMain()
+        internal static Main OpenMain()
         {
             var main = new Main();
             main.Show();
