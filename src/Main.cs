@@ -158,7 +158,7 @@ namespace LogsConverter
 
         private void AboutUs_Click(object sender, EventArgs e)
         {
-            var aboutUsDialog = new AboutUs()
+            using var aboutUsDialog = new AboutUs()
             {
                 StartPosition = FormStartPosition.CenterParent
             };
@@ -169,7 +169,7 @@ namespace LogsConverter
         private void SettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // A new view model on each open re-reads serial ports and time zones.
-            var deviceSettingsForm = new DeviceSettingsForm(new DeviceSettingsViewModel())
+            using var deviceSettingsForm = new DeviceSettingsForm(new DeviceSettingsViewModel())
             {
                 StartPosition = FormStartPosition.CenterParent
             };

@@ -99,11 +99,15 @@ namespace LogsConverter.Tests
             var main = OpenMain();
             var menu = Ui.Find<MenuStrip>(main, "menuStrip1");
 
-            var about = Ui.WithNextWindow(() => menu.Items["AboutUs"].PerformClick(),
-                window => Ui.Find<Button>(window, "CloseButton").PerformClick());
+            string name = null;
+            var about = Ui.WithNextWindow(() => menu.Items["AboutUs"].PerformClick(), window =>
+            {
+                name = Ui.Find<Label>(window, "NameLabel").Text;
+                Ui.Find<Button>(window, "CloseButton").PerformClick();
+            });
 
             Assert.IsType<AboutUs>(about);
-            Assert.Equal("Logs Converter v1.0.5", Ui.Find<Label>(about, "NameLabel").Text);
+            Assert.Equal("Logs Converter v1.0.5", name);
         });
     }
 }
