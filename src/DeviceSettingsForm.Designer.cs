@@ -462,7 +462,7 @@ namespace LogsConverter
             this.Name = "DeviceSettingsForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Конфигурация устройства";
-            this.Load += new System.EventHandler(this.DeviceSettings_Load);
+            this.Load += new System.EventHandler(this.DeviceSettingsForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -25,7 +25,7 @@ namespace LogsConverter
             InitializeComponent();
         }
 
-        private void DeviceSettings_Load(object sender, System.EventArgs e)
+        private void DeviceSettingsForm_Load(object sender, System.EventArgs e)
         {
             SerialPortsList.DataSource = _deviceSettingsViewModel.SerialPorts;
             if (_deviceSettingsViewModel.SerialPorts?.Any() == true)

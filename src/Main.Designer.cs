@@ -219,7 +219,7 @@ namespace LogsConverter
             Name = "Main";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Logs Converter v1.0.5";
-            Load += Form1_Load;
+            Load += Main_Load;
             splitContainer1.Panel1.ResumeLayout(false);
             splitContainer1.Panel1.PerformLayout();
             splitContainer1.Panel2.ResumeLayout(false);

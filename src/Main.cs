@@ -13,7 +13,7 @@ namespace LogsConverter
             MainViewModel = new MainViewModel();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Main_Load(object sender, EventArgs e)
         {
             // Centres each child horizontally in the drop panel, e.g. panel 550 wide and button
             // 160 wide gives Left = (550 - 160) / 2 = 195.
