@@ -62,7 +62,7 @@ namespace LogsConverter
             this.Can1SpeedLabel = new System.Windows.Forms.Label();
             this.Can2SpeedList = new System.Windows.Forms.ComboBox();
             this.Can2SpeedLabel = new System.Windows.Forms.Label();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.ClockTimer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // SerialPortsList
@@ -417,9 +417,9 @@ namespace LogsConverter
             this.Can2SpeedLabel.TabIndex = 42;
             this.Can2SpeedLabel.Text = "Скорость CAN2";
             // 
-            // timer1
+            // ClockTimer
             // 
-            this.timer1.Tick += new System.EventHandler(this.Timer1_Tick);
+            this.ClockTimer.Tick += new System.EventHandler(this.ClockTimer_Tick);
             // 
             // DeviceSettingsForm
             // 
@@ -499,6 +499,6 @@ namespace LogsConverter
         private Label Can1SpeedLabel;
         private ComboBox Can2SpeedList;
         private Label Can2SpeedLabel;
-        private Timer timer1;
+        private Timer ClockTimer;
     }
 }

@@ -210,7 +210,7 @@ namespace LogsConverter
             Can1SpeedList.Enabled = true;
             Can2SpeedList.Enabled = true;
             FileSizeList.Enabled = true;
-            timer1.Enabled = true;
+            ClockTimer.Enabled = true;
             
             // This is the snapshot Cancel restores from. Only the editable fields are copied.
             _deviceSettingsViewModel.PrevSettings = new DeviceSettings
@@ -280,7 +280,7 @@ namespace LogsConverter
             Can1SpeedList.Enabled = false;
             Can2SpeedList.Enabled = false;
             FileSizeList.Enabled = false;
-            timer1.Enabled = false;
+            ClockTimer.Enabled = false;
         }
 
         private void CopyLoggerFirmwareButton_Click(object sender, EventArgs e)
@@ -309,7 +309,7 @@ namespace LogsConverter
             Clipboard.SetDataObject(BatteryVoltage.Text);
         }
 
-        private void Timer1_Tick(object sender, EventArgs e)
+        private void ClockTimer_Tick(object sender, EventArgs e)
         {
             // While editing, the clock shown and later saved follows the PC's UTC time in the
             // chosen zone, not the value read from the device. SelectedValue is the TimeZoneInfo
