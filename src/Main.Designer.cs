@@ -26,7 +26,7 @@ namespace LogsConverter
             DragAndDropLabel1 = new Label();
             arrow = new PictureBox();
             menuStrip1 = new MenuStrip();
-            AboutUs = new ToolStripMenuItem();
+            AboutUsToolStripMenuItem = new ToolStripMenuItem();
             DeviceToolStripMenuItem = new ToolStripMenuItem();
             SettingsToolStripMenuItem = new ToolStripMenuItem();
             FormatsPanel = new FlowLayoutPanel();
@@ -163,23 +163,23 @@ namespace LogsConverter
             // menuStrip1
             // 
             menuStrip1.ImageScalingSize = new Size(20, 20);
-            menuStrip1.Items.AddRange(new ToolStripItem[] { AboutUs, DeviceToolStripMenuItem });
+            menuStrip1.Items.AddRange(new ToolStripItem[] { AboutUsToolStripMenuItem, DeviceToolStripMenuItem });
             menuStrip1.Location = new Point(0, 0);
             menuStrip1.Name = "menuStrip1";
             menuStrip1.Size = new Size(574, 28);
             menuStrip1.TabIndex = 2;
             menuStrip1.Text = "menuStrip1";
             // 
-            // AboutUs
+            // AboutUsToolStripMenuItem
             // 
-            AboutUs.Alignment = ToolStripItemAlignment.Right;
-            AboutUs.DisplayStyle = ToolStripItemDisplayStyle.Text;
-            AboutUs.Font = new Font("Segoe UI", 9F, FontStyle.Regular, GraphicsUnit.Point, 204);
-            AboutUs.Name = "AboutUs";
-            AboutUs.RightToLeft = RightToLeft.No;
-            AboutUs.Size = new Size(62, 24);
-            AboutUs.Text = "О нас";
-            AboutUs.Click += AboutUs_Click;
+            AboutUsToolStripMenuItem.Alignment = ToolStripItemAlignment.Right;
+            AboutUsToolStripMenuItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            AboutUsToolStripMenuItem.Font = new Font("Segoe UI", 9F, FontStyle.Regular, GraphicsUnit.Point, 204);
+            AboutUsToolStripMenuItem.Name = "AboutUsToolStripMenuItem";
+            AboutUsToolStripMenuItem.RightToLeft = RightToLeft.No;
+            AboutUsToolStripMenuItem.Size = new Size(62, 24);
+            AboutUsToolStripMenuItem.Text = "О нас";
+            AboutUsToolStripMenuItem.Click += AboutUsToolStripMenuItem_Click;
             // 
             // DeviceToolStripMenuItem
             // 
@@ -245,7 +245,7 @@ namespace LogsConverter
         private Label TotalLabel;
         private FolderBrowserDialog folderBrowserDialog;
         private MenuStrip menuStrip1;
-        private ToolStripMenuItem AboutUs;
+        private ToolStripMenuItem AboutUsToolStripMenuItem;
         private ToolStripMenuItem DeviceToolStripMenuItem;
         private ToolStripMenuItem SettingsToolStripMenuItem;
         private FlowLayoutPanel FormatsPanel;

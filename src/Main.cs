@@ -156,7 +156,7 @@ namespace LogsConverter
             return filePath.EndsWith(".nse");
         }
 
-        private void AboutUs_Click(object sender, EventArgs e)
+        private void AboutUsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             using var aboutUsDialog = new AboutUs()
             {

@@ -100,7 +100,7 @@ namespace LogsConverter.Tests
             var menu = Ui.Find<MenuStrip>(main, "menuStrip1");
 
             string name = null;
-            var about = Ui.WithNextWindow(() => menu.Items["AboutUs"].PerformClick(), window =>
+            var about = Ui.WithNextWindow(() => menu.Items["AboutUsToolStripMenuItem"].PerformClick(), window =>
             {
                 name = Ui.Find<Label>(window, "NameLabel").Text;
                 Ui.Find<Button>(window, "CloseButton").PerformClick();
