@@ -11,12 +11,12 @@ using LogsConverter.Helpers;
 
 namespace LogsConverter
 {
+    /// <summary>
+    /// This form reads logger settings over Modbus and writes back the clock, CAN speeds and
+    /// file size. The lists are editable only between Edit and Save or Cancel.
+    /// </summary>
     public partial class DeviceSettingsForm : Form
     {
-        /// <summary>
-        /// This form reads logger settings over Modbus and writes back the clock, CAN speeds and
-        /// file size. The lists are editable only between Edit and Save or Cancel.
-        /// </summary>
         private readonly DeviceSettingsViewModel _deviceSettingsViewModel;
 
         public DeviceSettingsForm(DeviceSettingsViewModel deviceSettingsViewModel)
